@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Cloud : MonoBehaviour {
+
+	public virtual void Update () {
+
+		// Drifts left by 0 to 0.02 units each frame, so the speed depends on frame rate.
+		float forward = transform.position.x - Random.value / 50;	
+		Vector3 position = transform.position;
+		position.x = forward;
+		transform.position = position;
+}
+
+    public virtual void Main() {
+    }
+}
