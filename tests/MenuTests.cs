@@ -15,6 +15,6 @@ public class MenuTests : Play
 		Assert.Contains("label 381 372 120 128 x 0", stages);
 		Assert.Contains("object hands (0.00, 0.00, 0.00) texture appear", stages);
 		Assert.Contains("object mascot (0.00, 0.00, 0.00) texture jumper", stages);
-		Assert.Contains("button 0 175 200 120 playB", Run("click 10 400", "show"));
+		Assert.Contains("button 0 175 200 120 playB", Run("click 10 400", "wait 0.02", "show"));
 	}
 }
