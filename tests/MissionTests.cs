@@ -240,7 +240,7 @@ public class MissionTests : Play
 		StartMission();
 		Run("wait 4.9");
 		Assert.Single(PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)"));
-		Assert.Equal(new Vector3(0, 0, 0).y, At("walker(Clone)").y);
+		Assert.Equal(At("spawner").y, At("walker(Clone)").y);
 		Run("wait 0.2");
 		Assert.Equal(2, PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)").Count);
 	}

@@ -121,7 +121,7 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Component
 	{
-		internal bool awoken, started;
+		internal bool started;
 
 		public void StartCoroutine(IEnumerator routine)
 		{

@@ -43,10 +43,7 @@ namespace UnityEngine
 		internal static void Wake(GameObject obj)
 		{
 			foreach (MonoBehaviour script in Scripts(obj))
-			{
-				script.awoken = true;
 				Call(script, "Awake");
-			}
 		}
 
 		public static void Frame()
