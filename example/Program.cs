@@ -91,11 +91,12 @@ public static class Program
 		Make<Cloud>("cloud");
 	}
 
-	// Every mission has this layout. The zombie is made before the player, so that it sees the
+	// Every mission has this layout. The zombies are made before the player, so that they see the
 	// player's death (isDead1) before AlwaysMove clears it.
 	static void Mission()
 	{
 		Make<zombiedeath>("zombie", typeof(BoxCollider), typeof(Animation), typeof(AudioSource), typeof(Renderer)).health = 6;
+		Make<zombiedeath>("zombie2", typeof(BoxCollider), typeof(Animation), typeof(AudioSource), typeof(Renderer)).health = 6;
 		AlwaysMove player = Make<AlwaysMove>("player", typeof(CharacterController), typeof(JumpButton), typeof(BigJump), typeof(SpriteAnimation), typeof(AudioSource), typeof(Renderer));
 		player.speed = 3;
 		player.transform.position = new Vector3(0, 2.162747f, 0);

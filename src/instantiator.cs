@@ -30,7 +30,7 @@ IEnumerator CallZombie() {
 	getZ.xDir = zombieDir;
 	Instantiate(prefab, transform.position, Quaternion.Euler(90, 180, 0)); 
 	spawnTime = Random.Range(spawnCycle/2, spawnCycle);
-	yield return new WaitForSeconds(spawnCycle);
+	yield return new WaitForSeconds(spawnTime);
 	canCall = true;
 
 }

@@ -41,7 +41,7 @@ public class zombieSwipeDeath : MonoBehaviour {
 
 
 void FixedUpdate () {
-		if (health < 1 || spawnController.spawnZombies == false){
+		if ((health < 1 || spawnController.spawnZombies == false) && zombieDead == false){
 			StartCoroutine(ZombieDead());
 		}	
 		

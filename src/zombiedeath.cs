@@ -5,6 +5,7 @@ using System.Collections;
 
 public class zombiedeath : MonoBehaviour {
 	public static bool resetZombie;
+	public static bool deathCounted;
 	public Texture[] textures;
 	public float changeInterval = 0.33f;
 	public bool zombieDead;
@@ -45,7 +46,10 @@ public class zombiedeath : MonoBehaviour {
 		// hadn't gets 10 - 2 = 8.
 		if (AlwaysMove.isDead1 == true){
 			zombieDead = false;
-			AlwaysMove.timesDied += 1;
+			// Counted once per death, however many zombies see it.
+			if (deathCounted == false)
+				AlwaysMove.timesDied += 1;
+			deathCounted = true;
 			
 			if(alreadyDied == true)
 				health = (int)(baseHealth - (AlwaysMove.timesDied*4));
@@ -57,6 +61,8 @@ public class zombiedeath : MonoBehaviour {
 
 			boxcollider.size = new Vector3(7.14f, 12.6f, 12);
 		}
+		else
+			deathCounted = false;
 		
 		//Animation per frame start
 		if (zombieDead == false){

@@ -202,8 +202,10 @@ public class MissionTests : Play
 		StartMission();
 		Run("wait 0.02");
 		Assert.Equal("sound zombie\n", Run("send zombie OnTriggerEnter", "wait 0.12"));
+		// Each zombie sees the death, which is counted once.
 		Assert.Equal(2.5f, AlwaysMove.timesDied);
 		Assert.Equal(3, Script<zombiedeath>("zombie").health);
+		Assert.Equal(3, Script<zombiedeath>("zombie2").health);
 		Assert.True(At("player").x > -0.1);
 
 		shoot.gameplayType = 1;
@@ -226,19 +228,23 @@ public class MissionTests : Play
 		Assert.InRange(At("walker(Clone)").x - x, 0.49f, 1.01f);
 		string taps = Run("send walker(Clone) OnTap", "send walker(Clone) OnTap", "send walker(Clone) OnTap");
 		Assert.Equal("sound walker(Clone)\nsound walker(Clone)\nsound walker(Clone)\n", taps);
-		Assert.Contains("texture dead", Run("wait 0.02", "show"));
+		Assert.StartsWith("particles walker(Clone) 1\n", Run("wait 0.02", "show"));
+		Assert.Contains("texture dead", Run("show"));
 		x = At("walker(Clone)").x;
-		Run("wait 0.9");
+		Assert.Equal("", Run("wait 0.9"));
 		Assert.Equal(x, At("walker(Clone)").x);
-		Run("wait 0.1");
+		Assert.Equal("particles walker(Clone) 0\n", Run("wait 0.1"));
 		Assert.Null(GameObject.Find("walker(Clone)"));
 	}
 
 	[Fact]
-	public void S13_TheSpawnerMakesAWalkerEverySpawnCycle()
+	public void S13_TheSpawnerMakesAWalkerAfterARandomPartOfTheSpawnCycle()
 	{
 		StartMission();
-		Run("wait 4.9");
+		Run("wait 0.02");
+		float spawnTime = Script<instantiator>("spawner").spawnTime;
+		Assert.InRange(spawnTime, 2, 4);
+		Run("wait " + (spawnTime - 0.1f));
 		Assert.Single(PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)"));
 		Assert.Equal(At("spawner").y, At("walker(Clone)").y);
 		Run("wait 0.2");
@@ -251,7 +257,10 @@ public class MissionTests : Play
 		StartMission();
 		Assert.Contains("label 381 429 120 128 50\n", Run("wait 10", "show"));
 		Assert.Equal("", Run("wait 48.9"));
-		Assert.Equal("sound defender\n", Run("wait 0.2"));
+		string end = Run("wait 0.2");
+		// Every walker dies once as the spawns stop.
+		int walkers = PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)").Count;
+		Assert.Equal("sound defender\n" + string.Concat(System.Linq.Enumerable.Repeat("particles walker(Clone) 1\n", walkers)), end);
 		Assert.False(spawnController.spawnZombies);
 		Assert.Contains("1 1", Saved());
 		string complete = Run("wait 0.02", "show");

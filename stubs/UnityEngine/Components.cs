@@ -69,7 +69,10 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public void Emit(int count) { }
+		public void Emit(int count)
+		{
+			Console.WriteLine("particles " + gameObject.name + " " + count);
+		}
 	}
 
 	public class Animation : Component
