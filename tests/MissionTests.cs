@@ -8,6 +8,11 @@ public class MissionTests : Play
 		return GameObject.Find(objectName).transform.position;
 	}
 
+	static int Walkers()
+	{
+		return PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)").Count;
+	}
+
 	[Fact]
 	public void S1_ThePlayerRunsTowardMinusXThreeASecondAndEscapeLeaves()
 	{
@@ -245,10 +250,10 @@ public class MissionTests : Play
 		float spawnTime = Script<instantiator>("spawner").spawnTime;
 		Assert.InRange(spawnTime, 2, 4);
 		Run("wait " + (spawnTime - 0.1f));
-		Assert.Single(PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)"));
+		Assert.Equal(1, Walkers());
 		Assert.Equal(At("spawner").y, At("walker(Clone)").y);
 		Run("wait 0.2");
-		Assert.Equal(2, PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)").Count);
+		Assert.Equal(2, Walkers());
 	}
 
 	[Fact]
@@ -259,8 +264,7 @@ public class MissionTests : Play
 		Assert.Equal("", Run("wait 48.9"));
 		string end = Run("wait 0.2");
 		// Every walker dies once as the spawns stop.
-		int walkers = PlayerLoop.objects.FindAll(o => o.name == "walker(Clone)").Count;
-		Assert.Equal("sound defender\n" + string.Concat(System.Linq.Enumerable.Repeat("particles walker(Clone) 1\n", walkers)), end);
+		Assert.Equal("sound defender\n" + string.Concat(System.Linq.Enumerable.Repeat("particles walker(Clone) 1\n", Walkers())), end);
 		Assert.False(spawnController.spawnZombies);
 		Assert.Contains("1 1", Saved());
 		string complete = Run("wait 0.02", "show");
