@@ -26,14 +26,13 @@ public class AlwaysMove : MonoBehaviour {
     }
 
     public virtual void Update() {
-		bool diplan = true;
 
 		 if (Input.GetKeyDown(KeyCode.Escape))
 			Application.LoadLevel("menu");
 		
 		// Death puts the player back at the start point and tells zombies to reset. Clearing
 		// isDead1 makes this run once per death.
-		if (isDead1 == diplan) {
+		if (isDead1 == true) {
 
 			transform.position = new Vector3(0, 2.162747f, -0.0000001495474f); 
 			zombiedeath.resetZombie = true;
@@ -51,7 +50,7 @@ public class AlwaysMove : MonoBehaviour {
 		// This is negated below, so the player moves toward local left.
 		Vector3 forward = transform.TransformDirection (Vector3.right); //MOVE ALL TO LEFT, INB4 CONFUSION
 
-		if (supah == diplan) {
+		if (supah == true) {
 			// Super mode runs four times faster: speed 3 gives 12 units per second.
 			controller.SimpleMove (-forward * speed * 4);
 		} 

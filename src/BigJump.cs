@@ -16,7 +16,6 @@ public class BigJump : MonoBehaviour {
 
 	public virtual void Update() {
 
-		 bool diplot = true;
 
 		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
 		if (controller.isGrounded) {
@@ -30,7 +29,7 @@ public class BigJump : MonoBehaviour {
 		}
 		// Up to three jumps while doJumper holds, each one stronger. With jumpSpeed 8, counts 0, 1
 		// and 2 give 8, 12 and 16.
-		if (doJumper == diplot && jumpCount < 3) {
+		if (doJumper == true && jumpCount < 3) {
 			moveDirection.y = jumpSpeed + (jumpSpeed * jumpCount/2);
 			JumpButton.jumpCount++; 
 			jumpCount++; }

@@ -7,22 +7,21 @@ public class BigJumpSwitch : MonoBehaviour {
 	public Texture beforeJump;
 	
 	public virtual void Update () {
-		bool diplot = true;
 
-		if (menuStuff.muteEverything == diplot) {
+		if (menuStuff.muteEverything == true) {
 			audio.mute = true;} 
 		else {
 			audio.mute = false;
 		}
 
 
-		if (AlwaysMove.isDead1 == diplot) {
+		if (AlwaysMove.isDead1 == true) {
 			BigJump.doJumper = false;
 			renderer.material.mainTexture = beforeJump;
 		}
 
 
-		if (zombiedeath.resetZombie == diplot) {
+		if (zombiedeath.resetZombie == true) {
 			BigJump.doJumper = false;
 			renderer.material.mainTexture = beforeJump;
 			

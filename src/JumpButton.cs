@@ -16,10 +16,9 @@ public class JumpButton : MonoBehaviour {
 	
 	public virtual void Update () {
 
-		bool diplot = true;
 
 		// Mute follows the global menu flag every frame.
-		if (menuStuff.muteEverything == diplot) {
+		if (menuStuff.muteEverything == true) {
 			audio.mute = true;} 
 		else {
 			audio.mute = false;
@@ -36,7 +35,7 @@ public class JumpButton : MonoBehaviour {
 		}
 		// Two jumps per airtime, the second stronger: jumpSpeed 8 gives 8, then 12. Clearing
 		// doJump means each press gives one jump.
-		if (doJump == diplot && jumpCount < 2) {
+		if (doJump == true && jumpCount < 2) {
 			moveDirection.y = jumpSpeed + (jumpSpeed * jumpCount/2);
 			doJump = false; 
 			jumpCount++;

@@ -5,9 +5,8 @@ public class Turbo : MonoBehaviour {
 
 void Update () {
 
-	bool isMute = true;
 	
-	if (menuStuff.muteEverything == isMute)
+	if (menuStuff.muteEverything == true)
 	
 		audio.mute = true;
 		

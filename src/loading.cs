@@ -7,9 +7,8 @@ public Texture disappear;
 
 void Update () {
 
-	bool isTrue = true;
 	
-	if (menuStuff.loading == isTrue){
+	if (menuStuff.loading == true){
 
 		renderer.material.mainTexture = appear;
 		

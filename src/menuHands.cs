@@ -7,9 +7,8 @@ public Texture disappear;
 
 void Update () {
 
-	bool isTrue = true;
 	
-	if (menuStuff.mainMenu == isTrue || menuStuff.worldMenu == isTrue )
+	if (menuStuff.mainMenu == true || menuStuff.worldMenu == true )
 	
 		renderer.material.mainTexture = appear;
 		

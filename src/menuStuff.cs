@@ -221,7 +221,6 @@ public class menuStuff : MonoBehaviour
         loading = false;
     }
     public new void Update () {
-        bool isLoading = true;
         showCoins = PlayerPrefs.GetInt("totalCoins");
         
 
@@ -245,7 +244,7 @@ public class menuStuff : MonoBehaviour
 
         
         //mute everything
-        if (muteEverything == isLoading) {
+        if (muteEverything == true) {
             audio.mute = true;
         }else {
             audio.mute = false;
@@ -256,8 +255,7 @@ public class menuStuff : MonoBehaviour
         Process.GetCurrentProcess().Kill();
     }
     public new void OnGUI () {
-        bool isLoading = true;
-        if (loading == isLoading) {
+        if (loading == true) {
             GUI.enabled = false;
         }else {
             GUI.enabled = true;
@@ -270,14 +268,14 @@ public class menuStuff : MonoBehaviour
                 muteEverything = true;
             }
         }
-        if (muteEverything == isLoading) {
+        if (muteEverything == true) {
             if (GUI.Button(new Rect(Screen.width - (Screen.width / 4.5f), Screen.height - (Screen.height / 4.5f), Screen.width / 3.5f, Screen.height / 3.5f), mute)) {
                 muteEverything = false;
             }
         }
         
         
-        if (mainMenu == isLoading) {
+        if (mainMenu == true) {
             GUI.skin = guiSkin;
             //Play
             if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 10), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), (Texture)playB)) {
@@ -308,7 +306,7 @@ public class menuStuff : MonoBehaviour
         }
         
         //char menu
-        if (characterMenu == isLoading) {
+        if (characterMenu == true) {
             //char selecter
             totalCoins = PlayerPrefs.GetInt("totalCoins");
             //derp
@@ -416,7 +414,7 @@ public class menuStuff : MonoBehaviour
         }
         
         //coins to buy
-        if (coinMenu == isLoading) {
+        if (coinMenu == true) {
             if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 40), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), "buy 2000 coins")) {
                 AndroidPurchases.PurchaseItem("coins.2k_");
             }
@@ -434,7 +432,7 @@ public class menuStuff : MonoBehaviour
         
         
         //world select menu
-        if (worldMenu == isLoading) {
+        if (worldMenu == true) {
             GUI.skin = stageSkin;
             //Stage world selector
             if (GUI.Button(new Rect((Screen.width / 12) * 1, Screen.height / 3.5f, buttonSize, buttonSize), "1")) {
