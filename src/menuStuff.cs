@@ -81,7 +81,7 @@ public class menuStuff : MonoBehaviour
     	scrollPosition = Vector2.zero;
     	mission = new UnityScript.Lang.Array();
     }
-    public new void Start () {
+    public void Start () {
         buttonSize = (Screen.width / 20);
         boughtDerpina = PlayerPrefs.GetInt("derpina");
         boughtAreYouF = PlayerPrefs.GetInt("areyouf");
@@ -220,7 +220,7 @@ public class menuStuff : MonoBehaviour
     public void Awake () {
         loading = false;
     }
-    public new void Update () {
+    public void Update () {
         showCoins = PlayerPrefs.GetInt("totalCoins");
         
 
@@ -254,7 +254,7 @@ public class menuStuff : MonoBehaviour
     public void QuitGame () {
         Process.GetCurrentProcess().Kill();
     }
-    public new void OnGUI () {
+    public void OnGUI () {
         if (loading == true) {
             GUI.enabled = false;
         }else {
@@ -278,29 +278,29 @@ public class menuStuff : MonoBehaviour
         if (mainMenu == true) {
             GUI.skin = guiSkin;
             //Play
-            if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 10), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), (Texture)playB)) {
+            if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 10), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), playB)) {
                 checkAds();
                 mainMenu = false;
                 worldMenu = true;
             }
             //characters
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 16), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), (Texture)charB)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 16), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), charB)) {
                 mainMenu = false;
                 characterMenu = true;
             }
             //coins for sale
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 4), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), (Texture)coinsB)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 4), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), coinsB)) {
                 mainMenu = false;
                 coinMenu = true;
             }
             //Games
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 2.3f), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), (Texture)gamesB)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 2.3f), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), gamesB)) {
                 Application.OpenURL("market://search?q=pub:Example Games");
             }
-            if (GUI.Button(new Rect(0, Screen.height - (Screen.height / 3.5f), Screen.width / 2.5f, Screen.height / 2.5f), (Texture)getitonPlay)) {
+            if (GUI.Button(new Rect(0, Screen.height - (Screen.height / 3.5f), Screen.width / 2.5f, Screen.height / 2.5f), getitonPlay)) {
                 AndroidPurchases.PurchaseItem("ads.remove_");
             }
-            if (GUI.Button(new Rect((Screen.width / 2.5f)+5, Screen.height - (Screen.height / 3.5f), Screen.width / 2.5f, Screen.height / 2.5f), (Texture)facebook)) {
+            if (GUI.Button(new Rect((Screen.width / 2.5f)+5, Screen.height - (Screen.height / 3.5f), Screen.width / 2.5f, Screen.height / 2.5f), facebook)) {
                 Application.OpenURL("http://www.facebook.com/examplegames");
             }
         }
@@ -310,11 +310,11 @@ public class menuStuff : MonoBehaviour
             //char selecter
             totalCoins = PlayerPrefs.GetInt("totalCoins");
             //derp
-            if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 40), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)derp)) {
+            if (GUI.Button(new Rect((Screen.width / 10) - (Screen.width / 40), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), derp)) {
                 chooseChar = 0;
             }
             //derpina
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 8), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)derpina)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 8), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), derpina)) {
                 if (boughtDerpina == 1) {
                     chooseChar = 1;
                 }
@@ -332,7 +332,7 @@ public class menuStuff : MonoBehaviour
                 GUI.Label(new Rect((Screen.width / 10) + (Screen.width / 4.8f), Screen.height - (Screen.height / 2.5f), Screen.width / 6.671f, Screen.height / 3.75f), "x 800");
             }
             //areyouf
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 3.8f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)areyouf)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 3.8f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), areyouf)) {
                 if (boughtAreYouF == 1) {
                     chooseChar = 2;
                 }
@@ -350,7 +350,7 @@ public class menuStuff : MonoBehaviour
                 GUI.Label(new Rect((Screen.width / 10) + (Screen.width / 2.9f), Screen.height - (Screen.height / 2.5f), Screen.width / 6.671f, Screen.height / 3.75f), "x 1200");
             }
             //challenge
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 2.5f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)challenge)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 2.5f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), challenge)) {
                 if (boughtChallenge == 1) {
                     chooseChar = 3;
                 }
@@ -368,7 +368,7 @@ public class menuStuff : MonoBehaviour
                 GUI.Label(new Rect((Screen.width / 10) + (Screen.width / 2.1f), Screen.height - (Screen.height / 2.5f), Screen.width / 6.671f, Screen.height / 3.75f), "x 1800");
             }
             //determined
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 1.9f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)determined)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 1.9f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), determined)) {
                 if (boughtDetermined == 1) {
                     chooseChar = 4;
                 }
@@ -386,7 +386,7 @@ public class menuStuff : MonoBehaviour
                 GUI.Label(new Rect((Screen.width / 10) + (Screen.width / 1.67f), Screen.height - (Screen.height / 2.5f), Screen.width / 6.671f, Screen.height / 3.75f), "x 2700");
             }
             //fyea
-            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 1.55f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)fyea)) {
+            if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 1.55f), Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), fyea)) {
                 if (boughtFYea == 1) {
                     chooseChar = 5;
                 }
@@ -404,12 +404,12 @@ public class menuStuff : MonoBehaviour
                 GUI.Label(new Rect((Screen.width / 10) + (Screen.width / 1.39f), Screen.height - (Screen.height / 2.5f), Screen.width / 6.671f, Screen.height / 3.75f), "x 3500");
             }
             //back
-            if (GUI.Button(new Rect(0, Screen.height-(Screen.height / 3.75f), Screen.width / 6.671f, Screen.height / 3.75f), (Texture)backB)) {
+            if (GUI.Button(new Rect(0, Screen.height-(Screen.height / 3.75f), Screen.width / 6.671f, Screen.height / 3.75f), backB)) {
                 mainMenu = true;
                 characterMenu = false;
             }
             //selector
-            if (GUI.Button(new Rect(checkPosX, Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), (Texture)check)) {
+            if (GUI.Button(new Rect(checkPosX, Screen.height-(Screen.height / 1.7f), Screen.width / 5, Screen.height / 5), check)) {
             }
         }
         
@@ -424,7 +424,7 @@ public class menuStuff : MonoBehaviour
             if (GUI.Button(new Rect((Screen.width / 10) + (Screen.width / 2), Screen.height / 2.75f, (Screen.width / 4), (Screen.height / 4)), "buy 10000 coins")) {
                 AndroidPurchases.PurchaseItem("coins.10k_");
             }
-            if (GUI.Button(new Rect(0, Screen.height-(Screen.height / 3.75f), Screen.width / 6.671f, Screen.height / 3.75f), (Texture)backB)) {
+            if (GUI.Button(new Rect(0, Screen.height-(Screen.height / 3.75f), Screen.width / 6.671f, Screen.height / 3.75f), backB)) {
                 mainMenu = true;
                 coinMenu = false;
             }
@@ -626,7 +626,7 @@ public class menuStuff : MonoBehaviour
         
         //coin icon and number on all menus but the main
         if (mainMenu == false) {
-            GUI.Label(new Rect(Screen.width/2.5f, Screen.height-(Screen.height / 3.55f), Screen.width/8.671f, Screen.height/5.75f), (Texture)coin);
+            GUI.Label(new Rect(Screen.width/2.5f, Screen.height-(Screen.height / 3.55f), Screen.width/8.671f, Screen.height/5.75f), coin);
             GUI.Label(new Rect(Screen.width/2.1f, Screen.height - (Screen.height / 4.45f), Screen.width / 6.671f, Screen.height / 3.75f), "x " + showCoins);
         }
     }
