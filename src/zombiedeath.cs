@@ -69,23 +69,22 @@ public class zombiedeath : MonoBehaviour {
 			if(textures.Length == 0)
 				return;
 		
-			int index1 = (int)(Time.time / changeInterval);
-			index1 = index1 % textures.Length;
+			int index = (int)(Time.time / changeInterval);
+			index = index % textures.Length;
 		
-			renderer.material.mainTexture = textures[index1];
+			renderer.material.mainTexture = textures[index];
 		}
 		else if (zombieDead == true){
 			if(dead.Length == 0)
 				return;
 		
-			int index2 = (int)(Time.time / changeInterval);
-			index2 = index2 % dead.Length;
+			int index = (int)(Time.time / changeInterval);
+			index = index % dead.Length;
 		
-			renderer.material.mainTexture = dead[index2];
+			renderer.material.mainTexture = dead[index];
 
-			BoxCollider boxcollider2 = GetComponent(typeof(BoxCollider)) as BoxCollider;
 			// Shrunk so a dead zombie no longer hits the player.
-			boxcollider2.size = new Vector3(1, 1, 1);
+			boxcollider.size = new Vector3(1, 1, 1);
 		
 		
 		}
