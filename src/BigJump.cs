@@ -20,7 +20,7 @@ public class BigJump : MonoBehaviour {
 		CharacterController controller = (CharacterController)GetComponent(typeof(CharacterController));
 		if (controller.isGrounded) {
 			jumpCount = 0;
-			// Landing also resets JumpButton's counter, because line 113 adds pad jumps to it.
+			// Landing also resets JumpButton's counter, because the pad jumps below add to it.
 			JumpButton.jumpCount = 0;
 
 			moveDirection = new Vector3 (Input.GetAxis ("Horizontal"), 0, Input.GetAxis ("Vertical"));
