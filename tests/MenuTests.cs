@@ -5,7 +5,7 @@ using Xunit;
 public class MenuTests : Play
 {
 	[Fact]
-	public void M1_PlayCharactersAndCoinsOpenTheirMenusAndBackReturns()
+	public void PlayCharactersAndCoinsOpenTheirMenusAndBackReturns()
 	{
 		Start();
 		string main = Run("show");
@@ -27,7 +27,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M2_TheSpeakerMutesTheMenuAndTheStages()
+	public void TheSpeakerMutesTheMenuAndTheStages()
 	{
 		Start();
 		string muted = Run("click 700 400", "wait 0.02", "show");
@@ -44,7 +44,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M3_ABuyTakesTheCoinsSelectsAndIsSavedThenCostsNothing()
+	public void ABuyTakesTheCoinsSelectsAndIsSavedThenCostsNothing()
 	{
 		Start("totalCoins 2000");
 		Run("click 250 200");
@@ -63,7 +63,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M3_TooFewCoinsChangeNothingAndTheExactPriceBuys()
+	public void TooFewCoinsChangeNothingAndTheExactPriceBuys()
 	{
 		Start("totalCoins 1200");
 		Run("click 250 200", "click 700 250", "wait 0.02");
@@ -77,7 +77,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M4_CoinPacksAskTheStoreAndAddNothingUnpaid()
+	public void CoinPacksAskTheStoreAndAddNothingUnpaid()
 	{
 		Start("totalCoins 5");
 		string asked = Run("click 400 200", "click 100 200", "click 400 200", "click 600 200");
@@ -89,7 +89,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M5_RemoveAdsIsAskedForAndStaysUnpaid()
+	public void RemoveAdsIsAskedForAndStaysUnpaid()
 	{
 		Start();
 		Assert.Contains("purchase ads.remove_: not paid", Run("click 100 400"));
@@ -98,7 +98,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_GamesAndFacebookOpenTheirPages()
+	public void GamesAndFacebookOpenTheirPages()
 	{
 		Start();
 		Assert.Equal("open market://search?q=pub:Example Games\n", Run("click 550 200"));
@@ -106,7 +106,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M7_AStageShowsOnceTheOneBeforeIsDoneAndAClickLoadsIt()
+	public void AStageShowsOnceTheOneBeforeIsDoneAndAClickLoadsIt()
 	{
 		Start("1 1");
 		shoot.gameplayType = 1;
@@ -120,7 +120,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M8_SavedStagesOneTo39AndCoinsAreReadAtMenuStart()
+	public void SavedStagesOneTo39AndCoinsAreReadAtMenuStart()
 	{
 		Start("1 1", "2 1", "5 1", "40 1", "totalCoins 30");
 		Assert.Equal(3, Script<menuStuff>("menu").stagesComplete);
@@ -128,7 +128,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M9_QuitGameEndsTheProcess()
+	public void QuitGameEndsTheProcess()
 	{
 		ProcessStartInfo start = new ProcessStartInfo("dotnet", "\"" + typeof(Program).Assembly.Location + "\" \"" + save + "\"");
 		start.RedirectStandardInput = start.RedirectStandardOutput = true;
@@ -143,7 +143,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M10_TheCameraTakesTheMenuStatesPlaceAndStaysOutsideThem()
+	public void TheCameraTakesTheMenuStatesPlaceAndStaysOutsideThem()
 	{
 		Start();
 		CameraMover.menuState = 5;

@@ -14,7 +14,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S1_ThePlayerRunsTowardMinusXThreeASecondAndEscapeLeaves()
+	public void ThePlayerRunsTowardMinusXThreeASecondAndEscapeLeaves()
 	{
 		StartMission();
 		float x = At("player").x;
@@ -25,7 +25,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S2_TwoJumpsAnAirtimeTheSecondStrongerAndLandingResetsTheCount()
+	public void TwoJumpsAnAirtimeTheSecondStrongerAndLandingResetsTheCount()
 	{
 		StartMission();
 		Run("wait 1");
@@ -42,7 +42,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S3_ThePadHoldsForPointFourSecondsGivesThreeJumpsAndResetsOnDeath()
+	public void ThePadHoldsForPointFourSecondsGivesThreeJumpsAndResetsOnDeath()
 	{
 		StartMission();
 		Run("wait 1");
@@ -59,7 +59,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S4_TurboRunsFourTimesAsFastForPointSevenSeconds()
+	public void TurboRunsFourTimesAsFastForPointSevenSeconds()
 	{
 		StartMission();
 		Run("wait 1");
@@ -73,7 +73,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S5_TheTrapKillsAfterPointOneSecondAndThePlayerGoesBackToTheStart()
+	public void TheTrapKillsAfterPointOneSecondAndThePlayerGoesBackToTheStart()
 	{
 		StartMission();
 		Run("wait 1");
@@ -85,7 +85,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S6_ACoinHidesCountsIsSavedAndGoesAfterASecond()
+	public void ACoinHidesCountsIsSavedAndGoesAfterASecond()
 	{
 		StartMission("totalCoins 7");
 		Assert.Equal("sound coin\nsound coin\n", Run("send coin OnTriggerEnter", "send coin OnTriggerEnter"));
@@ -98,7 +98,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S6_CoinsStopAtMaxCoins()
+	public void CoinsStopAtMaxCoins()
 	{
 		StartMission("totalCoins 99999999");
 		Run("send coin OnTriggerEnter");
@@ -106,7 +106,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S7_TheGoalStopsTheRunSavesTheStageAndTheMenuShowsTheNext()
+	public void TheGoalStopsTheRunSavesTheStageAndTheMenuShowsTheNext()
 	{
 		StartMission();
 		Run("wait 0.5");
@@ -121,7 +121,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S8_ThePlayerWearsTheChosenCharacter()
+	public void ThePlayerWearsTheChosenCharacter()
 	{
 		menuStuff.chooseChar = 2;
 		StartMission();
@@ -132,7 +132,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S9_WeaponFlagsGoRunOverJetpackOverShotgunOverAxe()
+	public void WeaponFlagsGoRunOverJetpackOverShotgunOverAxe()
 	{
 		StartMission();
 		Assert.Contains("object weapon (0.00, 0.00, 0.00) texture shotgun", Run("wait 0.02", "show"));
@@ -155,7 +155,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S9_TheAxeKeepsTheMenusChoiceAndSwingsWithItsOwnEmitter()
+	public void TheAxeKeepsTheMenusChoiceAndSwingsWithItsOwnEmitter()
 	{
 		shoot.gameplayType = 1;
 		StartMission();
@@ -170,7 +170,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S10_AShotEmitsForHalfASecondAndNoneStartsWhileOneRuns()
+	public void AShotEmitsForHalfASecondAndNoneStartsWhileOneRuns()
 	{
 		StartMission();
 		Assert.Equal("sound hud\n", Run("key e", "key e"));
@@ -184,7 +184,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S11_ShotsKillAZombieAndADeadOneNeitherHurtsNorTakesHits()
+	public void ShotsKillAZombieAndADeadOneNeitherHurtsNorTakesHits()
 	{
 		StartMission();
 		Run("wait 0.02");
@@ -202,7 +202,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S11_AfterThePlayersDeathZombiesLiveAgainWithHealthWorkedOutAnew()
+	public void AfterThePlayersDeathZombiesLiveAgainWithHealthWorkedOutAnew()
 	{
 		StartMission();
 		Run("wait 0.02");
@@ -224,7 +224,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S12_AWalkerMovesTakesTapsAndDiesStandingStill()
+	public void AWalkerMovesTakesTapsAndDiesStandingStill()
 	{
 		StartMission();
 		Run("wait 0.1");
@@ -243,7 +243,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S13_TheSpawnerMakesAWalkerAfterARandomPartOfTheSpawnCycle()
+	public void TheSpawnerMakesAWalkerAfterARandomPartOfTheSpawnCycle()
 	{
 		StartMission();
 		Run("wait 0.02");
@@ -257,7 +257,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S14_AtZeroTheStageIsCompleteSavedAndTheMenuFollows()
+	public void AtZeroTheStageIsCompleteSavedAndTheMenuFollows()
 	{
 		StartMission();
 		Assert.Contains("label 381 429 120 128 50\n", Run("wait 10", "show"));
@@ -275,7 +275,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S14_ATouchAtTheDefenderFadesOutAndReloadsTheStageAndBackLeaves()
+	public void ATouchAtTheDefenderFadesOutAndReloadsTheStageAndBackLeaves()
 	{
 		StartMission();
 		Run("wait 2");
@@ -289,7 +289,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S15_TheSignGoesFifteenSecondsIn()
+	public void TheSignGoesFifteenSecondsIn()
 	{
 		StartMission();
 		Run("wait 15");
@@ -299,7 +299,7 @@ public class MissionTests : Play
 	}
 
 	[Fact]
-	public void S16_SceneryDriftsFollowsLoopsMutesAndReadsCoinCounts()
+	public void SceneryDriftsFollowsLoopsMutesAndReadsCoinCounts()
 	{
 		Start("level3Coins 4");
 		Run("wait 0.5");
