@@ -6,9 +6,9 @@ public class Cloud : MonoBehaviour {
 	public virtual void Update () {
 
 		// Drifts left by 0 to 0.02 units each frame, so the speed depends on frame rate.
-		float forward = transform.position.x - Random.value / 50;	
+		float x = transform.position.x - Random.value / 50;	
 		Vector3 position = transform.position;
-		position.x = forward;
+		position.x = x;
 		transform.position = position;
 }
 

@@ -36,15 +36,15 @@ public class shoot : MonoBehaviour {
 		// GetInt returns 0 when no coins were ever saved.
 		menuStuff.totalCoins = PlayerPrefs.GetInt ("totalCoins");
 	
-		ParticleRenderer comp1 = GetComponent(typeof(ParticleRenderer)) as ParticleRenderer;
-		ParticleEmitter comp = GetComponent(typeof(ParticleEmitter)) as ParticleEmitter;
+		ParticleRenderer particleRenderer = GetComponent(typeof(ParticleRenderer)) as ParticleRenderer;
+		ParticleEmitter emitter = GetComponent(typeof(ParticleEmitter)) as ParticleEmitter;
 		
 		// Shotgun: particles live 0.5 s at speed 30, each hit deals 1 damage.
 		if (gameplayType == 0){
-		comp1.enabled = true;
-		comp.minEnergy = 0.5f;
-		comp.maxEnergy = 0.5f;
-		comp.worldVelocity = new Vector3( 30, -0.3f, 0 );
+		particleRenderer.enabled = true;
+		emitter.minEnergy = 0.5f;
+		emitter.maxEnergy = 0.5f;
+		emitter.worldVelocity = new Vector3( 30, -0.3f, 0 );
 		weaponDamage = 1;
 		}
 		
@@ -56,11 +56,11 @@ public class shoot : MonoBehaviour {
 		
 		//ends here
 		
-		comp1.enabled = false;
+		particleRenderer.enabled = false;
 		// Axe: short life gives about 30 x 0.053 = 1.6 units of reach; each hit deals 6.
-		comp.minEnergy = 0.053f;
-		comp.maxEnergy = 0.053f;
-		comp.worldVelocity = new Vector3( 30, -15, 0 );
+		emitter.minEnergy = 0.053f;
+		emitter.maxEnergy = 0.053f;
+		emitter.worldVelocity = new Vector3( 30, -15, 0 );
 		weaponDamage = 6;
 		
 		}

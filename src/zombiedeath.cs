@@ -107,7 +107,7 @@ public class zombiedeath : MonoBehaviour {
 		}
 	}	
 		
-	void OnParticleCollision(GameObject shotgun) {
+	void OnParticleCollision(GameObject other) {
 		
 		if (zombieDead == false){
 		
